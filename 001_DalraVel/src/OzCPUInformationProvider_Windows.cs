@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Management;
+
+namespace DalraVel
+{
+    public class OzCPUInformationProvider_Windows : OzCPUInformationProvider_DotNet
+    {
+        const string HWClass = "Win32_Processor";
+        public override List<OzCPUCoreInfo> CpuCoreInfos()
+        {
+            var toReturn = new List<OzCPUCoreInfo>();
+            ManagementObjectSearcher moSearch = new ManagementObjectSearcher("select * from Win32_PerfFormattedData_PerfOS_Processor");
+            foreach (ManagementObject moReturn in moSearch.Get())
+            {
+                // These casts assume WMI's types: uint64 for PercentProcessorTime and uint32 for
+                // InterruptsPersec. Any other type throws, and it is not caught here.
+                ulong usage = (ulong)moReturn["PercentProcessorTime"];
+                // One entry per processor instance, which may include the "_Total" aggregate row.
+                string name = (string)moReturn["Name"];
+                UInt32 uTime = (UInt32)moReturn["InterruptsPersec"];
+
+                toReturn.Add(new OzCPUCoreInfo(name, usage, uTime));
+
+
+            }
+
+            return toReturn;
+        }
+        public OzCPUInformationProvider_Windows()
+            : base()
+        {
+            // Runs after the base constructor, which has already started building its counters in
+            // the background.
+            IdentifierInit();
+        }
+
+        protected override void IdentifierInit()
+        {
+            ManagementObjectSearcher mbsList = new ManagementObjectSearcher("root\\CIMV2", "Select * From Win32_Processor");
+            ManagementObjectCollection mbsCollection = mbsList.Get();
+
+            foreach (ManagementObject mo in mbsCollection)
+            {
+                ProcessorID = OzWindowsIdentifier.GetStringValue(mo, "ProcessorId");
+                Name = OzWindowsIdentifier.GetStringValue(mo, "Name");
+                Version = OzWindowsIdentifier.GetStringValue(mo, "Version");
+                AddressWidth = OzWindowsIdentifier.GetUInt16Value(mo, "AddressWidth");
+                Manufacturer = OzWindowsIdentifier.GetStringValue(mo, "Manufacturer");
+                MaxClockSpeed = OzWindowsIdentifier.GetUInt32Value(mo, "MaxClockSpeed");
+                NumberOfCores = OzWindowsIdentifier.GetUInt32Value(mo, "NumberOfCores");
+                NumberOfLogicalProcessors = OzWindowsIdentifier.GetUInt32Value(mo, "NumberOfLogicalProcessors");
+                SerialNumber = OzWindowsIdentifier.GetStringValue(mo, "SerialNumber");
+
+                // Only the first Win32_Processor is read; on multi-socket machines the other
+                // packages are ignored.
+                break;
+            }
+        }
+
+        public override uint GetCurrentClockSpeed()
+        {
+            // Returns 0 when the query fails or the property is null.
+            uint val = OzWindowsIdentifier.Identifier<uint>(HWClass, "CurrentClockSpeed");
+            return val;
+        }
+        public override uint GetExtClock()
+        {
+            uint val = OzWindowsIdentifier.Identifier<uint>(HWClass, "ExtClock");
+            return val;
+        }
+        public override ushort GetCurrentVoltage()
+        {
+            ushort val = OzWindowsIdentifier.Identifier<ushort>(HWClass, "CurrentVoltage");
+            return val;
+        }
+        public override uint GetNumberOfProcesses()
+        {
+            uint val = OzWindowsIdentifier.Identifier<uint>("Win32_OperatingSystem", "NumberOfProcesses");
+            return val;
+        }
+
+    }
+
+}

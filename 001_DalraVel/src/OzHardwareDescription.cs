@@ -1,0 +1,154 @@
+using System;
+
+
+namespace DalraVel
+{
+    public class OzHardwareDescription : IComparable
+    {
+        public string OSVersion;
+
+        public string DeviceName;
+        public string DeviceNameFriendly;
+        public string ModelName;
+
+        public OzHardwareCategory HardwareCategory;
+
+        public string EndpointIDentifier;
+
+        public string HardwareID;
+
+
+        public static OzHardwareDescription Create()
+        {
+            var h = new OzHardwareDescription();
+            h.Determine();
+            return h;
+        }
+
+        private void Determine()
+        {
+            // Each step catches its own failure and writes a fallback, so one failing helper never
+            // stops the later fields from being filled.
+            determineOS();
+            determineDeviceName();
+            determineHardwareCategory();
+            determineHardwareID();
+            determineModelName();
+            determineEndpointIDentifier();
+        }
+
+        public override string ToString()
+        {
+            return DeviceName;
+        }
+
+        public static string GetHardwareIDHash()
+        {
+            return OzBaseHardwareIDHelper.Instance.GetUniqueHardwareHash();
+        }
+
+        /// <summary>
+        /// Sorts by category descending, so ServerPC comes before Unknown. A null or foreign object
+        /// compares equal, and two equal categories never return 0.
+        /// </summary>
+        public int CompareTo(object obj)
+        {
+            var other = obj as OzHardwareDescription;
+            if (other == null)
+                return 0;
+            // The enum is sbyte but is cast to byte here; all defined values are non-negative, so
+            // the order is unchanged.
+            if ((byte)other.HardwareCategory < (byte)HardwareCategory)
+                return -1;
+            return 1;
+        }
+
+        private void determineEndpointIDentifier()
+        {
+            try
+            {
+                // Uses the same hash as GetHardwareIDHash, so the endpoint identifier equals that
+                // hash whenever it succeeds.
+                EndpointIDentifier = OzBaseHardwareIDHelper.Instance.GetUniqueHardwareHash();
+            }
+            catch
+            {
+                EndpointIDentifier = "Unknown endpoint";
+            }
+        }
+
+        private void determineModelName()
+        {
+            try
+            {
+                ModelName = OzDeviceDescriptionHelper.Instance.GetModelName();
+            }
+            catch
+            {
+                ModelName = "Unknown OS";
+            }
+        }
+
+        private void determineHardwareID()
+        {
+            try
+            {
+                HardwareID = OzHardware.Instance.ID;
+            }
+            catch
+            {
+                HardwareID = "Unknown OS";
+            }
+        }
+
+        private void determineOS()
+        {
+            try
+            {
+                OSVersion = OzDeviceDescriptionHelper.Instance.OzGetOsVersion();
+            }
+            catch
+            {
+                OSVersion = "Unknown OS";
+            }
+        }
+
+        private void determineDeviceName()
+        {
+            try
+            {
+                DeviceName = OzDeviceDescriptionHelper.Instance.DeviceName();
+            }
+            catch
+            {
+                DeviceName = "Unavailable";
+            }
+        }
+
+        private void determineHardwareCategory()
+        {
+            try
+            {
+                HardwareCategory = OzDeviceDescriptionHelper.Instance.GetDeviceType();
+            }
+            catch
+            {
+                HardwareCategory = OzHardwareCategory.Unknown;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Underlying values run 0 to 5 in declaration order; CompareTo relies on that order, so
+    /// inserting members shifts the sort.
+    /// </summary>
+    public enum OzHardwareCategory:sbyte      
+    {
+        Unknown,
+        Tablet,
+        MobilePhone,
+        EmbeddedPC,
+        DesktopPC,
+        ServerPC
+    }
+}

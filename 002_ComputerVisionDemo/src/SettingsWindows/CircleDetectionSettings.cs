@@ -1,0 +1,75 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ComputerVisionDemo.SettingsWindows
+{
+    public partial class CircleDetectionSettings : Form
+    {
+        private MainForm _parent;
+
+        public CircleDetectionSettings(MainForm mainForm)
+        {
+            InitializeComponent();
+            _parent = mainForm;
+        }
+
+        private void btn_CancelSettings_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
+        /// Threshold, colour and thickness apply only here; ShowImage applies on its own as soon as
+        /// it is toggled.
+        /// </summary>
+        private void btn_CircleSet_Click(object sender, EventArgs e)
+        {
+            // A failed parse yields 0, so an empty or non-numeric field sets that value to 0
+            // instead of keeping the old one.
+            double.TryParse(tb_CircleThresh1.Text, out double CircleThreshold1);
+            double.TryParse(tb_CircleThresh2.Text, out double CircleThreshold2);
+            _parent.CircleDetector.CannyThreshold = CircleThreshold1;
+            _parent.CircleDetector.CircleAccumulatorThreshold = CircleThreshold2;
+
+            int.TryParse(tb_CircleRed.Text, out int red);
+            int.TryParse(tb_CircleGreen.Text, out int green);
+            int.TryParse(tb_CircleBlue.Text, out int blue);
+            // FromArgb throws for components outside 0 to 255, e.g. red 300; the thresholds are
+            // already applied by then, the thickness is not.
+            _parent.CircleDetector.DrawColor = Color.FromArgb(red, green, blue);
+
+            int.TryParse(tb_CircleThickness.Text, out int thickness);
+            _parent.CircleDetector.DrawThickness = thickness;
+        }
+
+        private void CircleDetectionSettings_Load(object sender, EventArgs e)
+        {
+            InitCircleGui();
+        }
+
+        private void chk_CircleShowImage_CheckedChanged(object sender, EventArgs e)
+        {
+            _parent.CircleDetector.ShowImage = chk_CircleShowImage.Checked;
+        }
+
+        private void InvokeGui(Action action)
+        {
+            this.Invoke(action);
+        }
+
+        private void InitCircleGui()
+        {
+            InvokeGui(() =>
+            {
+                tb_CircleThresh1.Text = _parent.CircleDetector.CannyThreshold.ToString();
+                tb_CircleThresh2.Text = _parent.CircleDetector.CircleAccumulatorThreshold.ToString();
+                tb_CircleRed.Text = _parent.CircleDetector.DrawColor.R.ToString();
+                tb_CircleGreen.Text = _parent.CircleDetector.DrawColor.G.ToString();
+                tb_CircleBlue.Text = _parent.CircleDetector.DrawColor.B.ToString();
+                chk_CircleShowImage.Checked = _parent.CircleDetector.ShowImage;
+                tb_CircleThickness.Text = _parent.CircleDetector.DrawThickness.ToString();
+            });
+        }
+    }
+}
