@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace DalraVel
 {
-    public class OzWindowsIdentifier
+    public partial class OzWindowsIdentifier
     {
         private static bool _isSystemShuttingDown = false;
         /** Return the first value found in the collection */

@@ -4,7 +4,7 @@ namespace DalraVel
     using System.Net.NetworkInformation;
     using System.Security.Cryptography;
 
-    public class OzWindowsIdentifier
+    public partial class OzWindowsIdentifier
     {
         /// <summary>
         /// Only "True" counts as enabled. A null NetEnabled throws NullReferenceException on
@@ -20,31 +20,6 @@ namespace DalraVel
                 default:
                     return false;
             }
-        }
-
-        /// <summary>
-        /// Reads only the first instance. A null property, a failed query or a failed cast to T all
-        /// return default(T).
-        /// </summary>
-        public static T Identifier<T>(string wmiClass, string wmiProperty)
-        {
-            try
-            {
-                var wmiClassSearcher = new ManagementClass(wmiClass);
-                foreach (ManagementObject wmiClassInstance in wmiClassSearcher.GetInstances())
-                {
-                    ManagementObject o = (ManagementObject)wmiClassInstance;
-                    if (o[wmiProperty] != null)
-                        return (T)o[wmiProperty];
-                    else
-                        return default;
-                }
-            }
-            catch
-            {
-            }
-
-            return default;
         }
     }
 }
