@@ -52,14 +52,14 @@ namespace Ozeki.Vision
             int maxRadius = Math.Min(width, height) / 2;
 
             var votes = new int[width * height];
-            var edgePoints = new List<Point>();
+            var edgePoints = new List<int>();
             for (int i = 0; i < edges.Length; i++)
             {
                 double length = Math.Sqrt(gx[i] * gx[i] + gy[i] * gy[i]);
                 if (!edges[i] || length == 0)
                     continue;
                 int x = i % width, y = i / width;
-                edgePoints.Add(new Point(x, y));
+                edgePoints.Add(i);
                 for (int sign = -1; sign <= 1; sign += 2)
                     for (int r = MinRadius; r <= maxRadius; r++)
                     {
@@ -89,10 +89,13 @@ namespace Ozeki.Vision
                 lookedAt.Add(c);
 
                 var atDistance = new int[maxRadius + 2];
-                foreach (var p in edgePoints)
+                foreach (int p in edgePoints)
                 {
-                    int d = (int)Math.Round(Math.Sqrt((p.X - c.X) * (p.X - c.X) + (p.Y - c.Y) * (p.Y - c.Y)));
-                    if (d <= maxRadius)
+                    // Only edge pixels whose gradient points along the radius belong to the circle.
+                    int dx = p % width - c.X, dy = p / width - c.Y;
+                    double distance = Math.Sqrt(dx * dx + dy * dy);
+                    int d = (int)Math.Round(distance);
+                    if (d <= maxRadius && Math.Abs(dx * gx[p] + dy * gy[p]) >= 0.9 * distance * Math.Sqrt(gx[p] * gx[p] + gy[p] * gy[p]))
                         atDistance[d]++;
                 }
                 int radius = Enumerable.Range(MinRadius, maxRadius - MinRadius + 1)
