@@ -176,8 +176,12 @@ namespace Tests
             var settings = OpenSettings<CornerDetectionSettings>(form);
             Find<TextBox>(settings, "tb_CornerWinX").Text = "4";
             Find<TextBox>(settings, "tb_CornerWinY").Text = "6";
+            Find<TextBox>(settings, "tb_CornerBlockSize").Text = "5";
+            Find<CheckBox>(settings, "chk_CornerShowImage").Checked = false;
             Find<Button>(settings, "btn_CornerSet").PerformClick();
             Assert.Equal(new Size(4, 6), form.CornerDetector.SearchWindowSize);
+            Assert.Equal(5, form.CornerDetector.BlockSize);
+            Assert.False(form.CornerDetector.ShowImage);
 
             var corners = NextFrame(form).Cast<PointF>().ToList();
             Assert.Equal(4, corners.Count);

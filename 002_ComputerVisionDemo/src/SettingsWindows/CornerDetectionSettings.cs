@@ -46,12 +46,15 @@ namespace ComputerVisionDemo.SettingsWindows
             ((ICVProcesser)_parent.CornerDetector).DrawColor = Color.FromArgb(red, green, blue);
             int.TryParse(tb_CornerThickness.Text, out int thickness);
             ((ICVProcesser)_parent.CornerDetector).DrawThickness = thickness;
+            ((ICVProcesser)_parent.CornerDetector).ShowImage = chk_CornerShowImage.Checked;
             int.TryParse(tb_CornerMaxObjects.Text, out int maxObjects);
             _parent.CornerDetector.MaxDetectedObjects = maxObjects;
             double.TryParse(tb_CornerQualityLevel.Text, out double qualityLevel);
             _parent.CornerDetector.QualityLevel = qualityLevel;
             double.TryParse(tb_CornerMinDistance.Text, out double minDistance);
             _parent.CornerDetector.MinDistance = minDistance;
+            int.TryParse(tb_CornerBlockSize.Text, out int blockSize);
+            _parent.CornerDetector.BlockSize = blockSize;
             // The two boxes make one Size, width then height. For example, 5 and 7 give a 5×7
             // search window.
             int.TryParse(tb_CornerWinX.Text, out int winX);
