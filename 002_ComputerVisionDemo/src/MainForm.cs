@@ -86,13 +86,15 @@ namespace ComputerVisionDemo
 
         /// <summary>
         /// Runs the next frame through the chosen detector, shows the returned frame and lists what
-        /// was found in it.
+        /// was found in it. The timer waits while the frame is processed, so a full interval for
+        /// input follows every frame however long the detector takes.
         /// </summary>
         private void timer_Frame_Tick(object sender, EventArgs e)
         {
             if (_picture == null)
                 return;
 
+            timer_Frame.Stop();
             var frame = SelectedDetector.Process(_picture, out List<object> found);
             var previous = pb_Frame.Image;
             pb_Frame.Image = frame;
@@ -102,6 +104,7 @@ namespace ComputerVisionDemo
             lb_Found.Items.Clear();
             lb_Found.Items.AddRange(found.ToArray());
             lb_Found.EndUpdate();
+            timer_Frame.Start();
         }
     }
 }
