@@ -205,5 +205,22 @@ namespace Tests
             var real = new OzHardwareAzonosito { HardwareAzonosito = "abc" };
             Assert.Equal("900150", real.Alairas);
         }
+
+        [Fact]
+        public void HardwareHash_WithNoReadableIdIsTheSameEveryTime()
+        {
+            Assert.Equal(new OzBaseHardwareIDHelper().GetUniqueHardwareHash(), new OzBaseHardwareIDHelper().GetUniqueHardwareHash());
+        }
+
+        [Fact]
+        public void HardwareDescriptions_SortByCategoryDescendingAndOneCategoryComparesEqual()
+        {
+            var desktop = new OzHardwareDescription { HardwareCategory = OzHardwareCategory.DesktopPC };
+            var server = new OzHardwareDescription { HardwareCategory = OzHardwareCategory.ServerPC };
+            Assert.Equal(0, desktop.CompareTo(desktop));
+            Assert.Equal(0, desktop.CompareTo(new OzHardwareDescription { HardwareCategory = OzHardwareCategory.DesktopPC }));
+            Assert.Equal(-1, server.CompareTo(desktop));
+            Assert.Equal(1, desktop.CompareTo(server));
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Text;
 
 namespace DalraVel
@@ -62,10 +63,12 @@ namespace DalraVel
             CPU = CPUPlatform.Unknown;
 
             var os = GetOsVersion();
-            // Anything whose version string lacks "win" is treated as Linux, so OSX, Android and
-            // iOS are never set here.
+            // Anything else whose version string lacks "win" is treated as Linux, so Android and
+            // iOS are never set here. OSX has no /proc/cpuinfo, so its CPU stays Unknown.
             if (os.ToLower().Contains("win"))
                 _os = OsType.Win;
+            else if (RuntimeInformation.IsOSPlatform(OSPlatform.OSX))
+                _os = OsType.OSX;
             else
                 _os = OsType.Linux;
 
@@ -176,7 +179,7 @@ namespace DalraVel
                 case 0:
                     return "Windows 95";
                 case 10:
-                    return osInfo.Version.Revision.ToString() == "2222A"
+                    return osInfo.Version.Build == 2222
                         ? "Windows 98 Second Edition"
                         : "Windows 98";
                 case 90:

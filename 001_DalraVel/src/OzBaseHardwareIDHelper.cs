@@ -1,6 +1,7 @@
 namespace DalraVel
 {
     using System;
+    using System.IO;
     using System.Text;
 
     /// <summary>
@@ -218,11 +219,10 @@ namespace DalraVel
             // Network ID
             try
             {
-                // The network ID is used only when both earlier parts contributed nothing. It is
-                // read through the global Instance, not this object.
+                // The network ID is used only when both earlier parts contributed nothing.
                 if (s.Length == 0)
                 {
-                    var networkID = OzBaseHardwareIDHelper.Instance.GetHardwareIDNetwork();
+                    var networkID = GetHardwareIDNetwork();
                     s.Append(networkID);
                 }
             }
@@ -230,8 +230,7 @@ namespace DalraVel
             {
             }
 
-            // The GUID fallback makes the result differ on every call, so the hash is stable only
-            // while some hardware ID is readable.
+            // The GUID fallback is kept in a file, so the hash stays the same from run to run.
             if (s.Length == 0)
             {
                 var virtualID = createVirtualHardwareID();
@@ -245,10 +244,27 @@ namespace DalraVel
         private string createVirtualHardwareID()
         {
             string virtualID = null;
+            var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "DalraVel", "VirtualHardwareID");
+            try
+            {
+                if (File.Exists(path))
+                    virtualID = File.ReadAllText(path);
+            }
+            catch
+            {
+            }
 
             if (string.IsNullOrEmpty(virtualID))
             {
                 virtualID = OzCommonStrings.CreateGUID();
+                try
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(path));
+                    File.WriteAllText(path, virtualID);
+                }
+                catch
+                {
+                }
             }
 
             return virtualID;

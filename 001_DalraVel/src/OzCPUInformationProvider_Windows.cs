@@ -10,8 +10,10 @@ namespace DalraVel
         public override List<OzCPUCoreInfo> CpuCoreInfos()
         {
             var toReturn = new List<OzCPUCoreInfo>();
-            ManagementObjectSearcher moSearch = new ManagementObjectSearcher("select * from Win32_PerfFormattedData_PerfOS_Processor");
-            foreach (ManagementObject moReturn in moSearch.Get())
+            using (ManagementObjectSearcher moSearch = new ManagementObjectSearcher("select * from Win32_PerfFormattedData_PerfOS_Processor"))
+            using (ManagementObjectCollection moCollection = moSearch.Get())
+            foreach (ManagementObject moReturn in moCollection)
+            using (moReturn)
             {
                 // These casts assume WMI's types: uint64 for PercentProcessorTime and uint32 for
                 // InterruptsPersec. Any other type throws, and it is not caught here.

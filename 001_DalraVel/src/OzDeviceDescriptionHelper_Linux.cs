@@ -27,8 +27,8 @@ namespace DalraVel
         }
         
         /// <summary>
-        /// ParseArch runs first and throws if /proc/cpuinfo cannot be opened. Only Raspbian
-        /// switches the category to EmbeddedPC and reads the board model.
+        /// ParseArch runs first and falls back to the pointer size where there is no /proc/cpuinfo,
+        /// as on OSX. Only Raspbian switches the category to EmbeddedPC and reads the board model.
         /// </summary>
         public OzDevicedescriptionHelper_Linux()
         {
@@ -135,11 +135,13 @@ namespace DalraVel
 
         /// <summary>
         /// The first "model name" line mentioning ARM decides. "armhf" is tested first because
-        /// "arm" also matches it. Otherwise the pointer-size check in the base applies.
+        /// "arm" also matches it. Otherwise, or without /proc/cpuinfo, the pointer-size check in
+        /// the base applies.
         /// </summary>
         private void ParseArch()
         {
             _arch = CPUPlatform.Unknown;
+            if (File.Exists("/proc/cpuinfo"))
             using (var reader = new StreamReader("/proc/cpuinfo"))
             {
                 if (reader != null)

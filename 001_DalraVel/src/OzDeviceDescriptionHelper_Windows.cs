@@ -30,8 +30,9 @@ namespace DalraVel
         {
             try
             {
-                var mOSsearcher = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem");
-                foreach (var moo in mOSsearcher.Get())
+                using (var mOSsearcher = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem"))
+                using (var mOScollection = mOSsearcher.Get())
+                foreach (var moo in mOScollection)
                 {
                     ManagementObject mo = moo as ManagementObject;
                     if (mo != null)

@@ -49,7 +49,7 @@ namespace DalraVel
 
         /// <summary>
         /// Sorts by category descending, so ServerPC comes before Unknown. A null or foreign object
-        /// compares equal, and two equal categories never return 0.
+        /// compares equal, and so do two equal categories.
         /// </summary>
         public int CompareTo(object obj)
         {
@@ -60,6 +60,8 @@ namespace DalraVel
             // the order is unchanged.
             if ((byte)other.HardwareCategory < (byte)HardwareCategory)
                 return -1;
+            if (other.HardwareCategory == HardwareCategory)
+                return 0;
             return 1;
         }
 
@@ -85,7 +87,7 @@ namespace DalraVel
             }
             catch
             {
-                ModelName = "Unknown OS";
+                ModelName = "Unknown model";
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net.NetworkInformation;
 
 namespace DalraVel
@@ -6,8 +7,8 @@ namespace DalraVel
     {
         public override string GetHardwareIDString()
         {
-            // First adapter in WMI order, which may have a null MACAddress.
-            return (string)OzWindowsIdentifier.Identifier("Win32_NetworkAdapter", "MACAddress");
+            // First adapter in WMI order that has a MACAddress; virtual adapters may have none.
+            return (string)OzWindowsIdentifier.Identifiers("Win32_NetworkAdapter", "MACAddress").FirstOrDefault(mac => mac != null);
         }
     }
 
