@@ -133,7 +133,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Circles_ADrawnCircleIsListedAndAnEmptyThresholdSetsZero()
+        public void Circles_ADrawnCircleIsListedAndABadBoxKeepsItsValue()
         {
             var form = Start(Picture(g => g.DrawEllipse(new Pen(Color.Blue, 3), 110, 70, 100, 100)), 1);
             var settings = OpenSettings<CircleDetectionSettings>(form);
@@ -147,8 +147,12 @@ namespace Tests
             Near(50, circle.Radius, 3);
 
             Find<TextBox>(settings, "tb_CircleThresh2").Text = "";
+            Find<TextBox>(settings, "tb_CircleRed").Text = "300";
+            Find<TextBox>(settings, "tb_CircleThickness").Text = "5";
             Find<Button>(settings, "btn_CircleSet").PerformClick();
-            Assert.Equal(0, form.CircleDetector.CircleAccumulatorThreshold);
+            Assert.Equal(120, form.CircleDetector.CircleAccumulatorThreshold);
+            Assert.Equal(Color.Red.ToArgb(), form.CircleDetector.DrawColor.ToArgb());
+            Assert.Equal(5, form.CircleDetector.DrawThickness);
         }
 
         [Fact]
@@ -219,7 +223,7 @@ namespace Tests
         }
 
         [Fact]
-        public void LicensePlates_APlateShapedRectangleIsListedWithinTheBoundsAndAddKeepsAPattern()
+        public void LicensePlates_APlateShapedRectangleIsListedWithinTheBoundsAndAddKeepsAValidPattern()
         {
             var form = Start(Picture(g =>
             {
@@ -244,6 +248,8 @@ namespace Tests
             Near(220, plate.Right, 2);
             Near(140, plate.Bottom, 2);
 
+            Find<TextBox>(settings, "lic_regexBox").Text = "[A-Z";
+            Find<Button>(settings, "btn_addRegex").PerformClick();
             Find<TextBox>(settings, "lic_regexBox").Text = "^[A-Z]{3}-[0-9]{3}$";
             Find<Button>(settings, "btn_addRegex").PerformClick();
             Assert.Equal("^[A-Z]{3}-[0-9]{3}$", form.LicensePlateRecogniser.SchemeRegexes.Single().ToString());

@@ -25,22 +25,21 @@ namespace ComputerVisionDemo.SettingsWindows
         /// </summary>
         private void btn_CircleSet_Click(object sender, EventArgs e)
         {
-            // A failed parse yields 0, so an empty or non-numeric field sets that value to 0
-            // instead of keeping the old one.
-            double.TryParse(tb_CircleThresh1.Text, out double CircleThreshold1);
-            double.TryParse(tb_CircleThresh2.Text, out double CircleThreshold2);
-            _parent.CircleDetector.CannyThreshold = CircleThreshold1;
-            _parent.CircleDetector.CircleAccumulatorThreshold = CircleThreshold2;
+            // An empty or non-numeric field keeps the old value.
+            if (double.TryParse(tb_CircleThresh1.Text, out double CircleThreshold1))
+                _parent.CircleDetector.CannyThreshold = CircleThreshold1;
+            if (double.TryParse(tb_CircleThresh2.Text, out double CircleThreshold2))
+                _parent.CircleDetector.CircleAccumulatorThreshold = CircleThreshold2;
 
-            int.TryParse(tb_CircleRed.Text, out int red);
-            int.TryParse(tb_CircleGreen.Text, out int green);
-            int.TryParse(tb_CircleBlue.Text, out int blue);
-            // FromArgb throws for components outside 0 to 255, e.g. red 300; the thresholds are
-            // already applied by then, the thickness is not.
-            _parent.CircleDetector.DrawColor = Color.FromArgb(red, green, blue);
+            // Each component is read as a byte, so one outside 0 to 255, e.g. red 300, keeps the
+            // old colour as well.
+            if (byte.TryParse(tb_CircleRed.Text, out byte red) &&
+                byte.TryParse(tb_CircleGreen.Text, out byte green) &&
+                byte.TryParse(tb_CircleBlue.Text, out byte blue))
+                _parent.CircleDetector.DrawColor = Color.FromArgb(red, green, blue);
 
-            int.TryParse(tb_CircleThickness.Text, out int thickness);
-            _parent.CircleDetector.DrawThickness = thickness;
+            if (int.TryParse(tb_CircleThickness.Text, out int thickness))
+                _parent.CircleDetector.DrawThickness = thickness;
         }
 
         private void CircleDetectionSettings_Load(object sender, EventArgs e)

@@ -35,40 +35,37 @@ namespace ComputerVisionDemo.SettingsWindows
         {
             double.TryParse(tb_CornerThresh1.Text, out double thresh);
             double.TryParse(tb_CornerThresh2.Text, out double linkingThresh);
-            // TryParse leaves 0 when a box is empty or not a number. Each field that this handler
-            // applies is then set to 0 rather than keeping its previous value.
-            int.TryParse(tb_CornerRed.Text, out int red);
-            int.TryParse(tb_CornerGreen.Text, out int green);
-            // Color.FromArgb throws ArgumentException if a component is outside 0–255. The colour
-            // is assigned before any other setting, so such a value ends the handler with nothing
-            // changed.
-            int.TryParse(tb_CornerBlue.Text, out int blue);
-            ((ICVProcesser)_parent.CornerDetector).DrawColor = Color.FromArgb(red, green, blue);
-            int.TryParse(tb_CornerThickness.Text, out int thickness);
-            ((ICVProcesser)_parent.CornerDetector).DrawThickness = thickness;
+            // A box that is empty or not a number keeps the field's previous value. The colour
+            // components are read as bytes, so one outside 0–255 keeps the previous colour too.
+            if (byte.TryParse(tb_CornerRed.Text, out byte red) &&
+                byte.TryParse(tb_CornerGreen.Text, out byte green) &&
+                byte.TryParse(tb_CornerBlue.Text, out byte blue))
+                ((ICVProcesser)_parent.CornerDetector).DrawColor = Color.FromArgb(red, green, blue);
+            if (int.TryParse(tb_CornerThickness.Text, out int thickness))
+                ((ICVProcesser)_parent.CornerDetector).DrawThickness = thickness;
             ((ICVProcesser)_parent.CornerDetector).ShowImage = chk_CornerShowImage.Checked;
-            int.TryParse(tb_CornerMaxObjects.Text, out int maxObjects);
-            _parent.CornerDetector.MaxDetectedObjects = maxObjects;
-            double.TryParse(tb_CornerQualityLevel.Text, out double qualityLevel);
-            _parent.CornerDetector.QualityLevel = qualityLevel;
-            double.TryParse(tb_CornerMinDistance.Text, out double minDistance);
-            _parent.CornerDetector.MinDistance = minDistance;
-            int.TryParse(tb_CornerBlockSize.Text, out int blockSize);
-            _parent.CornerDetector.BlockSize = blockSize;
+            if (int.TryParse(tb_CornerMaxObjects.Text, out int maxObjects))
+                _parent.CornerDetector.MaxDetectedObjects = maxObjects;
+            if (double.TryParse(tb_CornerQualityLevel.Text, out double qualityLevel))
+                _parent.CornerDetector.QualityLevel = qualityLevel;
+            if (double.TryParse(tb_CornerMinDistance.Text, out double minDistance))
+                _parent.CornerDetector.MinDistance = minDistance;
+            if (int.TryParse(tb_CornerBlockSize.Text, out int blockSize))
+                _parent.CornerDetector.BlockSize = blockSize;
             // The two boxes make one Size, width then height. For example, 5 and 7 give a 5×7
             // search window.
-            int.TryParse(tb_CornerWinX.Text, out int winX);
-            int.TryParse(tb_CornerWinY.Text, out int winY);
-            _parent.CornerDetector.SearchWindowSize = new Size(winX, winY);
+            if (int.TryParse(tb_CornerWinX.Text, out int winX) &&
+                int.TryParse(tb_CornerWinY.Text, out int winY))
+                _parent.CornerDetector.SearchWindowSize = new Size(winX, winY);
             // The zero zone is built the same way: the X box is the width and the Y box is the
             // height.
-            int.TryParse(tb_CornerZeroX.Text, out int zeroX);
-            int.TryParse(tb_CornerZeroY.Text, out int zeroY);
-            _parent.CornerDetector.ZeroZoneSize = new Size(zeroX, zeroY);
-            int.TryParse(tb_CornerMaxIteration.Text, out int maxIteration);
-            _parent.CornerDetector.MaxIteration = maxIteration;
-            double.TryParse(tb_CornerEpsilon.Text, out double epsilon);
-            _parent.CornerDetector.Epsilon = epsilon;
+            if (int.TryParse(tb_CornerZeroX.Text, out int zeroX) &&
+                int.TryParse(tb_CornerZeroY.Text, out int zeroY))
+                _parent.CornerDetector.ZeroZoneSize = new Size(zeroX, zeroY);
+            if (int.TryParse(tb_CornerMaxIteration.Text, out int maxIteration))
+                _parent.CornerDetector.MaxIteration = maxIteration;
+            if (double.TryParse(tb_CornerEpsilon.Text, out double epsilon))
+                _parent.CornerDetector.Epsilon = epsilon;
         }
         /// <summary>
         /// Closes the form

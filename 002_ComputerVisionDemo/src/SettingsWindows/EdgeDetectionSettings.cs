@@ -31,12 +31,11 @@ namespace ComputerVisionDemo.SettingsWindows
         /// <param name="e"></param>
         private void btn_edgeSet_Click(object sender, EventArgs e)
         {
-            // An empty or non-numeric box parses to 0, and that 0 is applied as the threshold in
-            // place of the previous value.
-            double.TryParse(tb_EdgeThresh1.Text, out double thresh);
-            double.TryParse(tb_EdgeThresh2.Text, out double linkingThresh);
-            _parent.EdgeDetector.CannyThreshold = thresh;
-            _parent.EdgeDetector.CannyThresholdLinking = linkingThresh;
+            // An empty or non-numeric box keeps the previous threshold.
+            if (double.TryParse(tb_EdgeThresh1.Text, out double thresh))
+                _parent.EdgeDetector.CannyThreshold = thresh;
+            if (double.TryParse(tb_EdgeThresh2.Text, out double linkingThresh))
+                _parent.EdgeDetector.CannyThresholdLinking = linkingThresh;
             _parent.EdgeDetector.Colorized = chk_EdgeColorized.Checked;
         }
 

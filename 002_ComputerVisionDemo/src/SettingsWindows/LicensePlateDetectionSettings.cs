@@ -18,65 +18,64 @@ namespace ComputerVisionDemo.SettingsWindows
 
         /// <summary>
         /// Applies every box to the recogniser at once. A box whose text does not parse as an
-        /// integer writes 0, not the current value.
+        /// integer keeps the current value.
         /// </summary>
         private void btn_LicenseSet_Click(object sender, EventArgs e)
         {
-            int red;
-            int.TryParse(lic_redBox.Text, out red);
-            int green;
-            int.TryParse(lic_greenBox.Text, out green);
-            int blue;
-            int.TryParse(lic_blueBox.Text, out blue);
-            // Color.FromArgb throws ArgumentException if any channel is outside 0–255. When that
-            // happens, none of the later settings are applied.
-            _parent.LicensePlateRecogniser.DrawColor = Color.FromArgb(red, green, blue);
+            byte red;
+            byte green;
+            byte blue;
+            // Each channel is read as a byte, so one outside 0–255 keeps the current colour.
+            if (byte.TryParse(lic_redBox.Text, out red) &&
+                byte.TryParse(lic_greenBox.Text, out green) &&
+                byte.TryParse(lic_blueBox.Text, out blue))
+                _parent.LicensePlateRecogniser.DrawColor = Color.FromArgb(red, green, blue);
 
             int thickness;
-            int.TryParse(lic_thicknessBox.Text, out thickness);
-            _parent.LicensePlateRecogniser.DrawThickness = thickness;
+            if (int.TryParse(lic_thicknessBox.Text, out thickness))
+                _parent.LicensePlateRecogniser.DrawThickness = thickness;
 
             int thresh1;
-            int.TryParse(lic_thresh1Box.Text, out thresh1);
-            _parent.LicensePlateRecogniser.CannyThreshold = thresh1;
+            if (int.TryParse(lic_thresh1Box.Text, out thresh1))
+                _parent.LicensePlateRecogniser.CannyThreshold = thresh1;
 
             int thresh2;
-            int.TryParse(lic_thresh2Box.Text, out thresh2);
-            _parent.LicensePlateRecogniser.CannyThresholdLinking = thresh2;
+            if (int.TryParse(lic_thresh2Box.Text, out thresh2))
+                _parent.LicensePlateRecogniser.CannyThresholdLinking = thresh2;
 
             int aperture;
-            int.TryParse(lic_apertureBox.Text, out aperture);
-            _parent.LicensePlateRecogniser.ApertureSize = aperture;
+            if (int.TryParse(lic_apertureBox.Text, out aperture))
+                _parent.LicensePlateRecogniser.ApertureSize = aperture;
 
             int minArea;
-            int.TryParse(lic_minAreaBox.Text, out minArea);
-            _parent.LicensePlateRecogniser.MinArea = minArea;
+            if (int.TryParse(lic_minAreaBox.Text, out minArea))
+                _parent.LicensePlateRecogniser.MinArea = minArea;
 
             int maxArea;
-            int.TryParse(lic_maxAreaBox.Text, out maxArea);
-            _parent.LicensePlateRecogniser.MaxArea = maxArea;
+            if (int.TryParse(lic_maxAreaBox.Text, out maxArea))
+                _parent.LicensePlateRecogniser.MaxArea = maxArea;
 
             int minRatio;
-            int.TryParse(lic_minRatioBox.Text, out minRatio);
-            // Ratios are parsed as integers, so text such as "2.5" fails and becomes 0.
-            _parent.LicensePlateRecogniser.MinWidthHeightRatio = minRatio;
+            // Ratios are parsed as integers, so text such as "2.5" fails and keeps the ratio.
+            if (int.TryParse(lic_minRatioBox.Text, out minRatio))
+                _parent.LicensePlateRecogniser.MinWidthHeightRatio = minRatio;
 
             int maxRatio;
-            int.TryParse(lic_maxRatioBox.Text, out maxRatio);
-            _parent.LicensePlateRecogniser.MaxWidthHeightRatio = maxRatio;
+            if (int.TryParse(lic_maxRatioBox.Text, out maxRatio))
+                _parent.LicensePlateRecogniser.MaxWidthHeightRatio = maxRatio;
 
             int leftpadding1;
-            int.TryParse(lic_leftPadding1Box.Text, out leftpadding1);
             int leftpadding2;
-            int.TryParse(lic_leftPadding2Box.Text, out leftpadding2);
             // The first box is the width and the second is the height, matching InitLicenseGui.
-            _parent.LicensePlateRecogniser.PlateLeftPadding = new Size(leftpadding1, leftpadding2);
+            if (int.TryParse(lic_leftPadding1Box.Text, out leftpadding1) &&
+                int.TryParse(lic_leftPadding2Box.Text, out leftpadding2))
+                _parent.LicensePlateRecogniser.PlateLeftPadding = new Size(leftpadding1, leftpadding2);
 
             int width;
-            int.TryParse(lic_rightPadding1Box.Text, out width);
             int height;
-            int.TryParse(lic_rightPadding2Box.Text, out height);
-            _parent.LicensePlateRecogniser.PlateRightPadding = new Size(width, height);
+            if (int.TryParse(lic_rightPadding1Box.Text, out width) &&
+                int.TryParse(lic_rightPadding2Box.Text, out height))
+                _parent.LicensePlateRecogniser.PlateRightPadding = new Size(width, height);
         }
 
         /// <summary>
@@ -89,9 +88,17 @@ namespace ComputerVisionDemo.SettingsWindows
 
         private void btn_addRegex_Click(object sender, EventArgs e)
         {
-            // The Regex constructor throws ArgumentException on an invalid pattern. Each click
+            // An invalid pattern, on which the Regex constructor throws, adds nothing. Each click
             // adds another pattern, with no duplicate check here.
-            var regex = new Regex(lic_regexBox.Text);
+            Regex regex;
+            try
+            {
+                regex = new Regex(lic_regexBox.Text);
+            }
+            catch (ArgumentException)
+            {
+                return;
+            }
             _parent.LicensePlateRecogniser.AddSchemeRegex(regex);
         }
 
