@@ -42,7 +42,7 @@ namespace DalraVel
 
                         if (OzCommonWindows.IsRunningOnWindows())
                         {
-                            _instance = new OzHardwareIDHelper_Windwos();
+                            _instance = new OzHardwareIDHelper_Windows();
                         }
                         else
                         {

@@ -38,7 +38,7 @@ namespace DalraVel
                         }
                         else
                         {
-                            _instance = new OzDevicedescriptionHelper_Linux();
+                            _instance = new OzDeviceDescriptionHelper_Linux();
                         }
 
                         return _instance;

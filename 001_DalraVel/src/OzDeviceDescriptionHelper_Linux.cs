@@ -4,7 +4,7 @@ namespace DalraVel
     using System.IO;
     using System.Linq;
 
-    public class OzDevicedescriptionHelper_Linux : OzDeviceDescriptionHelper
+    public class OzDeviceDescriptionHelper_Linux : OzDeviceDescriptionHelper
     {
         private string _versionName;
         private OzHardwareCategory _category;
@@ -30,7 +30,7 @@ namespace DalraVel
         /// ParseArch runs first and falls back to the pointer size where there is no /proc/cpuinfo,
         /// as on OSX. Only Raspbian switches the category to EmbeddedPC and reads the board model.
         /// </summary>
-        public OzDevicedescriptionHelper_Linux()
+        public OzDeviceDescriptionHelper_Linux()
         {
             ParseArch();
 

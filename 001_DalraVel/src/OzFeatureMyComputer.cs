@@ -42,7 +42,7 @@ namespace DalraVel
 
                 var preformatted = this.ProductName.Replace(' ', '_');
                 var desc = LocalHardwareDescription;
-                var stationID = desc.EndpointIDentifier + "_" + preformatted;
+                var stationID = desc.EndpointIdentifier + "_" + preformatted;
                 _stationID = stationID;
                 return _stationID;
             }

@@ -13,7 +13,7 @@ namespace DalraVel
 
         public OzHardwareCategory HardwareCategory;
 
-        public string EndpointIDentifier;
+        public string EndpointIdentifier;
 
         public string HardwareID;
 
@@ -34,7 +34,7 @@ namespace DalraVel
             determineHardwareCategory();
             determineHardwareID();
             determineModelName();
-            determineEndpointIDentifier();
+            determineEndpointIdentifier();
         }
 
         public override string ToString()
@@ -65,17 +65,17 @@ namespace DalraVel
             return 1;
         }
 
-        private void determineEndpointIDentifier()
+        private void determineEndpointIdentifier()
         {
             try
             {
                 // Uses the same hash as GetHardwareIDHash, so the endpoint identifier equals that
                 // hash whenever it succeeds.
-                EndpointIDentifier = OzBaseHardwareIDHelper.Instance.GetUniqueHardwareHash();
+                EndpointIdentifier = OzBaseHardwareIDHelper.Instance.GetUniqueHardwareHash();
             }
             catch
             {
-                EndpointIDentifier = "Unknown endpoint";
+                EndpointIdentifier = "Unknown endpoint";
             }
         }
 

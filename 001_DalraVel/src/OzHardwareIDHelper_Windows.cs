@@ -2,11 +2,11 @@ namespace DalraVel
 {
     using System;
 
-    public class OzHardwareIDHelper_Windwos : OzBaseHardwareIDHelper
+    public class OzHardwareIDHelper_Windows : OzBaseHardwareIDHelper
     {
         public static void TakeOver()
         {
-            SetInstance(new OzHardwareIDHelper_Windwos());
+            SetInstance(new OzHardwareIDHelper_Windows());
         }
 
         /// <summary>
