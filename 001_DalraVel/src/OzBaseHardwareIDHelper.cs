@@ -33,24 +33,16 @@ namespace DalraVel
                         return _instance;
                     }
 
-                    lock (_sync)
+                    if (OzCommonWindows.IsRunningOnWindows())
                     {
-                        if (_instance != null)
-                        {
-                            return _instance;
-                        }
-
-                        if (OzCommonWindows.IsRunningOnWindows())
-                        {
-                            _instance = new OzHardwareIDHelper_Windows();
-                        }
-                        else
-                        {
-                            _instance = new OzHardwareIDHelper_Linux();
-                        }
-
-                        return _instance;
+                        _instance = new OzHardwareIDHelper_Windows();
                     }
+                    else
+                    {
+                        _instance = new OzHardwareIDHelper_Linux();
+                    }
+
+                    return _instance;
                 }
             }
         }

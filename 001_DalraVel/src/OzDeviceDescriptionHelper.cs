@@ -25,24 +25,16 @@ namespace DalraVel
                         return _instance;
                     }
 
-                    lock (_sync)
+                    if (OzCommonWindows.IsRunningOnWindows())
                     {
-                        if (_instance != null)
-                        {
-                            return _instance;
-                        }
-
-                        if (OzCommonWindows.IsRunningOnWindows())
-                        {
-                            _instance = new OzDeviceDescriptionHelper_Windows();
-                        }
-                        else
-                        {
-                            _instance = new OzDeviceDescriptionHelper_Linux();
-                        }
-
-                        return _instance;
+                        _instance = new OzDeviceDescriptionHelper_Windows();
                     }
+                    else
+                    {
+                        _instance = new OzDeviceDescriptionHelper_Linux();
+                    }
+
+                    return _instance;
                 }
             }
         }
