@@ -32,8 +32,6 @@ namespace DalraVel
         public const int SERVICE_ALREADY_RUNNING = 1;
         public const int SERVICE_STOPPED = 2;
         public const int SERVICE_UNKNOWN = 3;
-        private static bool mono;
-        private static bool monoChecked;
 
         private static OsType _os;
         public static OsType Os
@@ -57,8 +55,6 @@ namespace DalraVel
         /// </summary>
         static CommonOS()
         {
-            mono = false;
-            monoChecked = false;
             _os = OsType.Unknown;
             CPU = CPUPlatform.Unknown;
 
@@ -75,10 +71,10 @@ namespace DalraVel
             switch (_os)
             {
                 case OsType.Win:
-                    caseOfCPUWin();
+                    detectCPUFromPointerSize();
                     break;
                 case OsType.Linux:
-                    caseOfCPULinux();
+                    detectCPUFromCpuInfo();
                     break;
                 default:
                     break;
@@ -90,7 +86,7 @@ namespace DalraVel
         /// Infers only pointer width: a 4-byte pointer means a 32-bit process, reported as X86 even
         /// on ARM or inside a 32-bit process on a 64-bit OS.
         /// </summary>
-        private static void caseOfCPUWin()
+        private static void detectCPUFromPointerSize()
         {
             if (IntPtr.Size == 4)
                 CPU = CPUPlatform.X86;
@@ -102,19 +98,19 @@ namespace DalraVel
         /// Throws if /proc/cpuinfo cannot be opened; the constructor does not catch it, so a
         /// failure here breaks the type initializer.
         /// </summary>
-        private static void caseOfCPULinux()
+        private static void detectCPUFromCpuInfo()
         {
-            using (var tReader = new StreamReader("/proc/cpuinfo"))
+            using (var reader = new StreamReader("/proc/cpuinfo"))
             {
-                if (tReader == null)
+                if (reader == null)
                 {
-                    caseOfCPUWin(); return;
+                    detectCPUFromPointerSize(); return;
                 }
 
                 var line = string.Empty;
-                while (!tReader.EndOfStream)
+                while (!reader.EndOfStream)
                 {
-                    line = tReader.ReadLine();
+                    line = reader.ReadLine();
                     // Only the first "model name" line is examined; a missing line or one without
                     // "arm" leaves CPU Unknown and falls back to pointer width.
                     if (line.Contains("model name"))
@@ -130,7 +126,7 @@ namespace DalraVel
             }
 
             if (CPU == CPUPlatform.Unknown)
-                caseOfCPUWin();
+                detectCPUFromPointerSize();
         }
 
         /// <summary> Returns the operating system version. </summary>
@@ -151,9 +147,9 @@ namespace DalraVel
                 switch (osInfo.Platform)
                 {
                     case PlatformID.Win32Windows:
-                        versionStr = caseOfVersionWin32Windows(osInfo); break;
+                        versionStr = getWin32WindowsVersionName(osInfo); break;
                     case PlatformID.Win32NT:
-                        versionStr = caseOfWin32NT(osInfo); break;
+                        versionStr = getWin32NTVersionName(osInfo); break;
                 }
 
                 // If the version is not one of those named, the platform enum name is used, e.g.
@@ -172,7 +168,7 @@ namespace DalraVel
             return extended ? versionStr + Environment.NewLine + SystemInfo : versionStr;
         }
 
-        private static string caseOfVersionWin32Windows(OperatingSystem osInfo)
+        private static string getWin32WindowsVersionName(OperatingSystem osInfo)
         {
             switch (osInfo.Version.Minor)
             {
@@ -188,7 +184,7 @@ namespace DalraVel
             return string.Empty;
         }
 
-        private static string caseOfWin32NT(OperatingSystem osInfo)
+        private static string getWin32NTVersionName(OperatingSystem osInfo)
         {
             switch (osInfo.Version.Major)
             {
