@@ -229,8 +229,7 @@ namespace DalraVel
                 s.Append(virtualID);
             }
 
-            var IDString = s.ToString();
-            return (IDString);
+            return s.ToString();
         }
 
         private string createVirtualHardwareID()
@@ -267,8 +266,7 @@ namespace DalraVel
         /// </summary>
         public string GetUniqueHardwareHash()
         {
-            var hwIDStr = BuildIdentifierString();
-            return OzCommonStrings.md5(hwIDStr);
+            return OzCommonStrings.md5(BuildIdentifierString());
         }
     }
 }

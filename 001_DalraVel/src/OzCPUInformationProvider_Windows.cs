@@ -30,7 +30,6 @@ namespace DalraVel
             return toReturn;
         }
         public OzCPUInformationProvider_Windows()
-            : base()
         {
             // Runs after the base constructor, which has already started building its counters in
             // the background.
@@ -63,23 +62,19 @@ namespace DalraVel
         public override uint GetCurrentClockSpeed()
         {
             // Returns 0 when the query fails or the property is null.
-            uint val = OzWindowsIdentifier.Identifier<uint>(HWClass, "CurrentClockSpeed");
-            return val;
+            return OzWindowsIdentifier.Identifier<uint>(HWClass, "CurrentClockSpeed");
         }
         public override uint GetExtClock()
         {
-            uint val = OzWindowsIdentifier.Identifier<uint>(HWClass, "ExtClock");
-            return val;
+            return OzWindowsIdentifier.Identifier<uint>(HWClass, "ExtClock");
         }
         public override ushort GetCurrentVoltage()
         {
-            ushort val = OzWindowsIdentifier.Identifier<ushort>(HWClass, "CurrentVoltage");
-            return val;
+            return OzWindowsIdentifier.Identifier<ushort>(HWClass, "CurrentVoltage");
         }
         public override uint GetNumberOfProcesses()
         {
-            uint val = OzWindowsIdentifier.Identifier<uint>("Win32_OperatingSystem", "NumberOfProcesses");
-            return val;
+            return OzWindowsIdentifier.Identifier<uint>("Win32_OperatingSystem", "NumberOfProcesses");
         }
 
     }

@@ -25,11 +25,10 @@ namespace DalraVel
             var sb = new StringBuilder();
             foreach (byte b in hash)
             {
-                sb.Append(b.ToString("x2").ToLower());
+                sb.Append(b.ToString("x2"));
             }
-            string md5 = sb.ToString();
 
-            return md5;
+            return sb.ToString();
         }
 
         public static string Trim(string s)

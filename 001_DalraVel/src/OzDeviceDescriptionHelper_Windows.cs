@@ -13,8 +13,7 @@ namespace DalraVel
                 // InstallDate is a WMI DMTF datetime string. On failure the current time is
                 // returned, not DateTime.MinValue as on Linux.
                 var installDate = OzWindowsIdentifier.Identifier<string>("Win32_OperatingSystem", "InstallDate");
-                DateTime dt = ManagementDateTimeConverter.ToDateTime(installDate);
-                return dt;
+                return ManagementDateTimeConverter.ToDateTime(installDate);
             }
             catch
             {

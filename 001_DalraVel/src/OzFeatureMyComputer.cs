@@ -40,10 +40,8 @@ namespace DalraVel
                 if (!string.IsNullOrEmpty(_stationID)) 
                     return _stationID;
 
-                var preformatted = this.ProductName.Replace(' ', '_');
-                var desc = LocalHardwareDescription;
-                var stationID = desc.EndpointIdentifier + "_" + preformatted;
-                _stationID = stationID;
+                var preformatted = ProductName.Replace(' ', '_');
+                _stationID = LocalHardwareDescription.EndpointIdentifier + "_" + preformatted;
                 return _stationID;
             }
         }

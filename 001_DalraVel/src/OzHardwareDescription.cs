@@ -56,9 +56,7 @@ namespace DalraVel
             var other = obj as OzHardwareDescription;
             if (other == null)
                 return 0;
-            // The enum is sbyte but is cast to byte here; all defined values are non-negative, so
-            // the order is unchanged.
-            if ((byte)other.HardwareCategory < (byte)HardwareCategory)
+            if (other.HardwareCategory < HardwareCategory)
                 return -1;
             if (other.HardwareCategory == HardwareCategory)
                 return 0;

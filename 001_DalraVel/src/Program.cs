@@ -263,9 +263,9 @@ namespace DalraVel
             var collection = HttpUtility.ParseQueryString(queryString);
             // A duplicate key is merged into one comma-joined value: "a=1&a=2" sends a="1,2". A
             // part without '=' gets a null key.
-            foreach (var idx in collection)
+            foreach (string key in collection)
             {
-                content.Add(new KeyValuePair<string, string>(idx as string, collection[idx as string]));
+                content.Add(new KeyValuePair<string, string>(key, collection[key]));
             }
 
             return content;
