@@ -12,17 +12,17 @@ namespace DalraVel
             var toReturn = new List<OzCPUCoreInfo>();
             using (ManagementObjectSearcher moSearch = new ManagementObjectSearcher("select * from Win32_PerfFormattedData_PerfOS_Processor"))
             using (ManagementObjectCollection moCollection = moSearch.Get())
-            foreach (ManagementObject moReturn in moCollection)
-            using (moReturn)
+            foreach (ManagementObject mo in moCollection)
+            using (mo)
             {
                 // These casts assume WMI's types: uint64 for PercentProcessorTime and uint32 for
                 // InterruptsPersec. Any other type throws, and it is not caught here.
-                ulong usage = (ulong)moReturn["PercentProcessorTime"];
+                ulong usage = (ulong)mo["PercentProcessorTime"];
                 // One entry per processor instance, which may include the "_Total" aggregate row.
-                string name = (string)moReturn["Name"];
-                UInt32 uTime = (UInt32)moReturn["InterruptsPersec"];
+                string name = (string)mo["Name"];
+                UInt32 interrupts = (UInt32)mo["InterruptsPersec"];
 
-                toReturn.Add(new OzCPUCoreInfo(name, usage, uTime));
+                toReturn.Add(new OzCPUCoreInfo(name, usage, interrupts));
 
 
             }

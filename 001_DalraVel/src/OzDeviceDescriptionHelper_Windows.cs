@@ -29,17 +29,17 @@ namespace DalraVel
         {
             try
             {
-                using (var mOSsearcher = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem"))
-                using (var mOScollection = mOSsearcher.Get())
-                foreach (var moo in mOScollection)
+                using (var searcher = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem"))
+                using (var collection = searcher.Get())
+                foreach (var obj in collection)
                 {
-                    ManagementObject mo = moo as ManagementObject;
+                    ManagementObject mo = obj as ManagementObject;
                     if (mo != null)
                     {
                         var str = new StringBuilder();
                         var caption = mo.GetPropertyValue("Caption");
                         var csd = mo.GetPropertyValue("CSDVersion");
-                        var a = mo.GetPropertyValue("OSArchitecture");
+                        var architecture = mo.GetPropertyValue("OSArchitecture");
 
                         str.Append(caption);
 
@@ -48,7 +48,7 @@ namespace DalraVel
                         str.Append(" (")
                             .Append(Environment.OSVersion.Version)
                             .Append(") ")
-                            .Append(a);
+                            .Append(architecture);
 
                         return (str.ToString());
                     }

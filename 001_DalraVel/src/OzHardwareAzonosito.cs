@@ -84,24 +84,24 @@ namespace DalraVel
         /// </summary>
         private void Alkatreszek_Base()
         {
-            var m = new OzHardwareAzonosito();
-            var nImplementedHddID = OzBaseHardwareIDHelper.Instance.HardwareIDMassStorage;
-            m.Betukod = nImplementedHddID.BetuKod;
-            m.HardwareAzonosito = nImplementedHddID.GetHardwareIDString();
-            Alkatreszek.Add(m);
+            var massStorage = new OzHardwareAzonosito();
+            var massStorageID = OzBaseHardwareIDHelper.Instance.HardwareIDMassStorage;
+            massStorage.Betukod = massStorageID.BetuKod;
+            massStorage.HardwareAzonosito = massStorageID.GetHardwareIDString();
+            Alkatreszek.Add(massStorage);
 
-            var CPU = new OzHardwareAzonosito();
-            var nImplementedCpuId = OzBaseHardwareIDHelper.Instance.HardwareIDCPU;
-            CPU.Betukod = nImplementedCpuId.BetuKod;
-            CPU.HardwareAzonosito = nImplementedCpuId.GetHardwareIDString();
-            Alkatreszek.Add(CPU);
+            var cpu = new OzHardwareAzonosito();
+            var cpuID = OzBaseHardwareIDHelper.Instance.HardwareIDCPU;
+            cpu.Betukod = cpuID.BetuKod;
+            cpu.HardwareAzonosito = cpuID.GetHardwareIDString();
+            Alkatreszek.Add(cpu);
 
             // Network card
-            var n = new OzHardwareAzonosito();
-            var id_Network = OzBaseHardwareIDHelper.Instance.HardwareIDNetwork;
-            n.Betukod = id_Network.BetuKod;
-            n.HardwareAzonosito = id_Network.GetHardwareIDString();
-            Alkatreszek.Add(n);
+            var network = new OzHardwareAzonosito();
+            var networkID = OzBaseHardwareIDHelper.Instance.HardwareIDNetwork;
+            network.Betukod = networkID.BetuKod;
+            network.HardwareAzonosito = networkID.GetHardwareIDString();
+            Alkatreszek.Add(network);
         }
     }
 }

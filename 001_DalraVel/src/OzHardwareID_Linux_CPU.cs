@@ -11,17 +11,17 @@ namespace DalraVel
     {
         private const string PathToCpuId = "/proc/cpuinfo";
 
-        private static string _modelName;
+        private static string _id;
 
         static OzHardwareID_Linux_CPU()
         {
             var dict = new Dictionary<string, string>();
             if (File.Exists(PathToCpuId))
             {
-                var NamedCPUs = File.ReadAllLines(PathToCpuId);
+                var lines = File.ReadAllLines(PathToCpuId);
 
-                foreach(var l in NamedCPUs){
-                    var parts = l.Split(':');
+                foreach(var line in lines){
+                    var parts = line.Split(':');
                     // Lines without exactly one colon are skipped, and so are values that
                     // themselves contain a colon.
                     if (parts.Length == 2)
@@ -42,21 +42,21 @@ namespace DalraVel
                 if (dict.ContainsKey("model name"))
                 {
                     Name = dict["model name"];
-                    _modelName = dict["model name"];
+                    _id = dict["model name"];
                 }
 
                 // A "Serial" entry replaces the model name as the ID, while Name keeps the model
                 // name.
                 if (dict.ContainsKey("Serial"))
                 {
-                    _modelName = dict["Serial"];
+                    _id = dict["Serial"];
                 }
             }
         }
 
         public override string GetHardwareIDString()
         {
-            return _modelName;
+            return _id;
         }
 
         public static string Name { get; private set; }

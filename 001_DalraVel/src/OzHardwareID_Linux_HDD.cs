@@ -16,12 +16,12 @@ namespace DalraVel
         {
             try
             {
-                var path1 = "/sys/block/sda/device/model";
+                var modelPath = "/sys/block/sda/device/model";
 
-                if (File.Exists(path1))
+                if (File.Exists(modelPath))
                 {
-                    var strs = File.ReadAllLines(path1);
-                    _name = strs[0];
+                    var lines = File.ReadAllLines(modelPath);
+                    _name = lines[0];
                 }
                 else
                 {
@@ -31,14 +31,14 @@ namespace DalraVel
                 var ids = Directory.GetFiles("/dev/disk/by-id/");
                 // The model needs at least two space-separated words and a matching non-partition
                 // /dev/disk/by-id entry. Otherwise indexing throws and the ID becomes empty.
-                var part_of_name = _name.Split(' ');
-                var fullID = ids.Where(c => c.Contains(part_of_name[0]) && c.Contains(part_of_name[1]) && !c.Contains("part")).ToList()[0];
-                var fullIDparts = fullID.Split('_');
+                var nameParts = _name.Split(' ');
+                var fullID = ids.Where(c => c.Contains(nameParts[0]) && c.Contains(nameParts[1]) && !c.Contains("part")).ToList()[0];
+                var fullIDParts = fullID.Split('_');
                 // The last underscore-separated part is taken as the serial:
                 // "ata-Vendor_Model_SER1" gives "SER1".
-                if (fullIDparts.Count() > 2)
+                if (fullIDParts.Length > 2)
                 {
-                    _id = fullIDparts[fullIDparts.Count() - 1];
+                    _id = fullIDParts[fullIDParts.Length - 1];
                 }
                 else
                 {
