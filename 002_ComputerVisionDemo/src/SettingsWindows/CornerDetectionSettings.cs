@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Ozeki.Vision;
 
 namespace ComputerVisionDemo.SettingsWindows
 {
@@ -33,17 +32,15 @@ namespace ComputerVisionDemo.SettingsWindows
         /// <param name="e"></param>
         private void btn_CornerSet_Click(object sender, EventArgs e)
         {
-            double.TryParse(tb_CornerThresh1.Text, out double thresh);
-            double.TryParse(tb_CornerThresh2.Text, out double linkingThresh);
             // A box that is empty or not a number keeps the field's previous value. The colour
             // components are read as bytes, so one outside 0–255 keeps the previous colour too.
             if (byte.TryParse(tb_CornerRed.Text, out byte red) &&
                 byte.TryParse(tb_CornerGreen.Text, out byte green) &&
                 byte.TryParse(tb_CornerBlue.Text, out byte blue))
-                ((ICVProcesser)_parent.CornerDetector).DrawColor = Color.FromArgb(red, green, blue);
+                _parent.CornerDetector.DrawColor = Color.FromArgb(red, green, blue);
             if (int.TryParse(tb_CornerThickness.Text, out int thickness))
-                ((ICVProcesser)_parent.CornerDetector).DrawThickness = thickness;
-            ((ICVProcesser)_parent.CornerDetector).ShowImage = chk_CornerShowImage.Checked;
+                _parent.CornerDetector.DrawThickness = thickness;
+            _parent.CornerDetector.ShowImage = chk_CornerShowImage.Checked;
             if (int.TryParse(tb_CornerMaxObjects.Text, out int maxObjects))
                 _parent.CornerDetector.MaxDetectedObjects = maxObjects;
             if (double.TryParse(tb_CornerQualityLevel.Text, out double qualityLevel))
@@ -97,11 +94,11 @@ namespace ComputerVisionDemo.SettingsWindows
         {
             InvokeGui(() =>
             {
-                tb_CornerRed.Text = ((ICVProcesser)_parent.CornerDetector).DrawColor.R.ToString();
-                tb_CornerGreen.Text = ((ICVProcesser)_parent.CornerDetector).DrawColor.G.ToString();
-                tb_CornerBlue.Text = ((ICVProcesser)_parent.CornerDetector).DrawColor.B.ToString();
-                chk_CornerShowImage.Checked = ((ICVProcesser)_parent.CornerDetector).ShowImage;
-                tb_CornerThickness.Text = ((ICVProcesser)_parent.CornerDetector).DrawThickness.ToString();
+                tb_CornerRed.Text = _parent.CornerDetector.DrawColor.R.ToString();
+                tb_CornerGreen.Text = _parent.CornerDetector.DrawColor.G.ToString();
+                tb_CornerBlue.Text = _parent.CornerDetector.DrawColor.B.ToString();
+                chk_CornerShowImage.Checked = _parent.CornerDetector.ShowImage;
+                tb_CornerThickness.Text = _parent.CornerDetector.DrawThickness.ToString();
                 tb_CornerMaxObjects.Text = _parent.CornerDetector.MaxDetectedObjects.ToString();
                 // ToString here and the TryParse calls in the Set handler both use the current
                 // culture, so a decimal shown here parses back under the same culture.
