@@ -26,10 +26,10 @@ namespace ComputerVisionDemo.SettingsWindows
         private void btn_CircleSet_Click(object sender, EventArgs e)
         {
             // An empty or non-numeric field keeps the old value.
-            if (double.TryParse(tb_CircleThresh1.Text, out double CircleThreshold1))
-                _parent.CircleDetector.CannyThreshold = CircleThreshold1;
-            if (double.TryParse(tb_CircleThresh2.Text, out double CircleThreshold2))
-                _parent.CircleDetector.CircleAccumulatorThreshold = CircleThreshold2;
+            if (double.TryParse(tb_CircleThresh1.Text, out double cannyThreshold))
+                _parent.CircleDetector.CannyThreshold = cannyThreshold;
+            if (double.TryParse(tb_CircleThresh2.Text, out double accumulatorThreshold))
+                _parent.CircleDetector.CircleAccumulatorThreshold = accumulatorThreshold;
 
             // Each component is read as a byte, so one outside 0 to 255, e.g. red 300, keeps the
             // old colour as well.

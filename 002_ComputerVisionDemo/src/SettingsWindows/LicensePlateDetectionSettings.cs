@@ -64,18 +64,18 @@ namespace ComputerVisionDemo.SettingsWindows
             if (int.TryParse(lic_maxRatioBox.Text, out maxRatio))
                 _parent.LicensePlateRecogniser.MaxWidthHeightRatio = maxRatio;
 
-            int leftpadding1;
-            int leftpadding2;
+            int leftWidth;
+            int leftHeight;
             // The first box is the width and the second is the height, matching InitLicenseGui.
-            if (int.TryParse(lic_leftPadding1Box.Text, out leftpadding1) &&
-                int.TryParse(lic_leftPadding2Box.Text, out leftpadding2))
-                _parent.LicensePlateRecogniser.PlateLeftPadding = new Size(leftpadding1, leftpadding2);
+            if (int.TryParse(lic_leftPadding1Box.Text, out leftWidth) &&
+                int.TryParse(lic_leftPadding2Box.Text, out leftHeight))
+                _parent.LicensePlateRecogniser.PlateLeftPadding = new Size(leftWidth, leftHeight);
 
-            int width;
-            int height;
-            if (int.TryParse(lic_rightPadding1Box.Text, out width) &&
-                int.TryParse(lic_rightPadding2Box.Text, out height))
-                _parent.LicensePlateRecogniser.PlateRightPadding = new Size(width, height);
+            int rightWidth;
+            int rightHeight;
+            if (int.TryParse(lic_rightPadding1Box.Text, out rightWidth) &&
+                int.TryParse(lic_rightPadding2Box.Text, out rightHeight))
+                _parent.LicensePlateRecogniser.PlateRightPadding = new Size(rightWidth, rightHeight);
         }
 
         /// <summary>
