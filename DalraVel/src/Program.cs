@@ -130,8 +130,7 @@ namespace DalraVel
                 // PostAsync does not throw on error status codes, so an error page body still
                 // counts as a successful POST.
                 var resp = await client.PostAsync(reqUri, new FormUrlEncodedContent(content));
-                var respString = await resp.Content.ReadAsStringAsync();
-                return respString;
+                return await resp.Content.ReadAsStringAsync();
             }
         }
 
@@ -145,8 +144,7 @@ namespace DalraVel
 
                 // GetStringAsync throws on a non-success status, so for GET an error response is a
                 // failure.
-                string respString = await client.GetStringAsync(uri.AbsoluteUri);
-                return respString;
+                return await client.GetStringAsync(uri.AbsoluteUri);
             }
         }
 
@@ -276,8 +274,7 @@ namespace DalraVel
         /// </summary>
         private static void PrintArgs()
         {
-            var joined = string.Join(" ", _args);
-            Console.WriteLine(joined);
+            Console.WriteLine(string.Join(" ", _args));
         }
     }
 }
